@@ -40,7 +40,7 @@ namespace AggregationAdsSDK {
         }
         public static void ValidateIntergration()
         {
-            AggregationVideoAd.InitReceiver();
+            InitReceiver();
             Debug.Log("AggregationInterstitialAd:ValidateIntergration");
         }
         public static void ShowCache(string blockid)
@@ -48,6 +48,10 @@ namespace AggregationAdsSDK {
         }
         public static void ShowCache(string blockid, Action<string, string> interstitialAdDidPresentListener, Action<string, string> interstitialAdDidDismissListener, Action<string, string, string> interstitialAdShowFailListener)
         {
+            InitReceiver();
+            InterstitialAdDidPresentListener = interstitialAdDidPresentListener;
+            InterstitialAdDidDismissListener = interstitialAdDidDismissListener;
+            InterstitialAdShowFailListener = interstitialAdShowFailListener;
         }
 
         public static void Preload(string blockid)
@@ -55,6 +59,8 @@ namespace AggregationAdsSDK {
         }
         public static void Preload(string blockid, Action<string, string, string> interstitialAdLoadFailListener)
         {
+            InitReceiver();
+            InterstitialAdLoadFailListener = interstitialAdLoadFailListener;
         }
 
         public static bool IsAvailable(string blockid)
