@@ -134,9 +134,7 @@ namespace AggregationAdsSDK {
             if (bannerAdLoadSuccessListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                bannerAdLoadSuccessListener(p1, p2);
+                bannerAdLoadSuccessListener(msg[0], msg[1]);
             }
         }
 
@@ -146,10 +144,7 @@ namespace AggregationAdsSDK {
             if (bannerAdLoadFailListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                string p3 = msg[2];
-                bannerAdLoadFailListener(p1, p2, p3);
+                bannerAdLoadFailListener(msg[0], msg[1], msg[2]);
             }
         }
 
@@ -158,9 +153,7 @@ namespace AggregationAdsSDK {
             if (bannerAdDidPresentListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                bannerAdDidPresentListener(p1, p2);
+                bannerAdDidPresentListener(msg[0], msg[1]);
             }
         }
 
@@ -169,9 +162,7 @@ namespace AggregationAdsSDK {
             if (bannerAdDidClickedListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                bannerAdDidClickedListener(p1, p2);
+                bannerAdDidClickedListener(msg[0], msg[1]);
             }
         }
 
@@ -180,9 +171,7 @@ namespace AggregationAdsSDK {
             if (bannerAdDidDismissListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                bannerAdDidDismissListener(p1, p2);
+                bannerAdDidDismissListener(msg[0], msg[1]);
             }
         }
 

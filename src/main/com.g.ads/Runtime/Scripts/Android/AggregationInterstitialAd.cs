@@ -25,8 +25,7 @@ namespace AggregationAdsSDK {
 
         public static void InitSDK(string appkey)
         {
-            string version = Application.unityVersion;
-            Debug.Log("Version of the runtime: " + version);
+            Debug.Log("Version of the runtime: " + Application.unityVersion);
         }
 
         public static void SetDefaultLogPrint(bool isEnable)
@@ -110,10 +109,7 @@ namespace AggregationAdsSDK {
             if (InterstitialAdLoadFailListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                string p3 = msg[2];
-                InterstitialAdLoadFailListener(p1, p2, p3);
+                InterstitialAdLoadFailListener(msg[0], msg[1], msg[2]);
             }
         }
         //展示插屏失败 回调
@@ -122,10 +118,7 @@ namespace AggregationAdsSDK {
             if (InterstitialAdShowFailListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                string p3 = msg[2];
-                InterstitialAdShowFailListener(p1, p2, p3);
+                InterstitialAdShowFailListener(msg[0], msg[1], msg[2]);
             }
         }
         //插屏广告已展示
@@ -134,9 +127,7 @@ namespace AggregationAdsSDK {
             if (InterstitialAdDidPresentListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                InterstitialAdDidPresentListener(p1, p2);
+                InterstitialAdDidPresentListener(msg[0], msg[1]);
             }
         }
         //插屏广告已关闭
@@ -145,9 +136,7 @@ namespace AggregationAdsSDK {
             if (InterstitialAdDidDismissListener != null)
             {
                 string[] msg = Regex.Split(message, "<&&>", RegexOptions.IgnoreCase);
-                string p1 = msg[0];
-                string p2 = msg[1];
-                InterstitialAdDidDismissListener(p1, p2);
+                InterstitialAdDidDismissListener(msg[0], msg[1]);
             }
         }
 

@@ -106,8 +106,7 @@ namespace AggregationAdsSDK
             info.title = "demo_title";
             info.iconLocalURL = "demo_iconLocalURL";
             info.iconLocalURL = string.Empty;
-            string[] urls = new string[] { string.Empty, string.Empty };
-            info.mainfigureLocalImgUrls = urls;
+            info.mainfigureLocalImgUrls = new string[] { string.Empty, string.Empty };
             info.descriptionText = "demo_descriptionText";
             info.rating = 5;
             info.actionLanguageText = "立即安装";
